@@ -1,0 +1,130 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using UFIDA.BI.ReportBuilder.ProxyReportRuntime.WCF;
+
+namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
+{
+    internal class GaugeBlockRequestStrategy : IBlockRequestStrategy
+    {
+        public BlockRequest CreateBlockRequest(ReportDefinition reportDefinition, ReportBlockDefinition reportBlockDefinition, FilterItems fis)
+        {
+            // Assumes the block is a gauge; any other type leaves metrics null and fails at its
+            // first use.
+            GaugeBlockDefinition metrics = reportBlockDefinition as GaugeBlockDefinition;
+
+            // 只会有一个块
+            CommonBlockRequest blockRequest = new CommonBlockRequest();
+            // A gauge issues one request with a single dynamic row, so the id is fixed.
+            blockRequest.Id = "BI";
+            blockRequest.Rows = new ObservableCollection<AbstractBlockQueryRow>();
+            BlockQueryDynamicRow blockQueryRow = new BlockQueryDynamicRow();
+            blockQueryRow.Items = new ObservableCollection<BlockQueryItem>();
+            blockRequest.Rows.Add(blockQueryRow);
+
+            if (metrics.CalculateDimensions != null)
+                blockQueryRow.CalculateDimensions = metrics.CalculateDimensions;
+            else
+                blockQueryRow.CalculateDimensions = new ObservableCollection<string>();
+
+            BlockFilterItemGroup blockFilter;
+
+            if (metrics.BlockFilter != null)
+            {
+                // Cloned so that intercepting and drill-down edits never change the stored block
+                // definition.
+                blockFilter = WCFObjectHelper.Clone<BlockFilterItemGroup>(metrics.BlockFilter);
+                ReportBlockFactory.InterceptBlockFilter(blockQueryRow, blockFilter, reportDefinition.ReportQueryRequest, reportDefinition);
+
+                blockQueryRow.BlockFilter = blockFilter;
+            }
+
+            // Drill-down values need a filter group to go into; this checks the block's own
+            // filter, not the gauge's.
+            if (reportBlockDefinition.BlockFilter == null && fis.Count != 0)
+            {
+                blockQueryRow.BlockFilter = new BlockFilterItemGroup();
+                blockQueryRow.BlockFilter.FilterItems = new ObservableCollection<BlockFilterItem>();
+            }
+
+            if (fis.Count != 0)
+            {
+                foreach (KeyValuePair<string, string> filter in fis)
+                {
+                    string key = filter.Key;
+                    string value = filter.Value;
+
+                    if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
+                    {
+                        blockFilter = blockQueryRow.BlockFilter;
+                        // 删除之前同名过滤器
+                        for (int i = blockFilter.FilterItems.Count - 1; i > -1; i--)
+                        {
+                            if (blockFilter.FilterItems[i].ItemName == key && blockFilter.FilterItems[i].DrilldownItem)
+                                blockFilter.FilterItems.RemoveAt(i);
+                        }
+                        // The key is looked up as a formula reference, hence the leading "=".
+                        ResultObject resultObject = ReportBlockFactory.GetResultObject("=" + key, reportDefinition);
+
+                        // Unknown names and client-side formulas cannot be filtered on the server,
+                        // so they are skipped after the old item is removed.
+                        if (resultObject == null || resultObject is FormulaItem && (resultObject as FormulaItem).CalculateMode == CalculateModeEnum.Client)
+                            continue;
+
+                        BlockFilterItem filterItem = new BlockFilterItem();
+                        filterItem.ItemName = key;
+                        // Operator 0 with a single value in Value1.
+                        filterItem.Operator = 0;
+                        filterItem.DrilldownItem = true;
+
+                        filterItem.Value1 = new ObservableCollection<string>();
+                        filterItem.Value1.Add(value);
+                        blockFilter.FilterItems.Add(filterItem);
+                    }
+                }
+            }
+
+            // 加度量
+            if (!string.IsNullOrEmpty(metrics.Measure1))
+            {
+                string measure = metrics.Measure1;
+
+                // Measures are stored with a one-character prefix that is stripped; a measure of
+                // length 1 adds nothing.
+                if (measure.Length > 1)
+                    ReportBlockFactory.CreateBlockQueryItem(blockQueryRow, measure.Substring(1),reportDefinition.ReportQueryRequest);
+            }
+
+            if (!string.IsNullOrEmpty(metrics.Measure2))
+            {
+                string measure = metrics.Measure2;
+
+                if (measure.Length > 1)
+                    ReportBlockFactory.CreateBlockQueryItem(blockQueryRow, measure.Substring(1),reportDefinition.ReportQueryRequest);
+            }
+
+            return blockRequest;
+        }
+
+        public DynamicBlockDataTable CreateBlockDataTable(ReportDefinition reportDefinition, ReportBlockDefinition reportBlockDefinition)
+        {
+            GaugeBlockDefinition metrics = reportBlockDefinition as GaugeBlockDefinition;
+            DynamicBlockDataTable blockDataTable = new DynamicBlockDataTable();
+
+            List<PropertyItem> items = new List<PropertyItem>();
+            string measure = "";
+
+            // Measure1 is added without an empty check, unlike Measure2.
+            measure = metrics.Measure1;
+            BlockDataTableHelper.AddPropertyItem(items, measure, reportDefinition);
+
+            if (!string.IsNullOrEmpty(metrics.Measure2))
+            {
+                measure = metrics.Measure2;
+                BlockDataTableHelper.AddPropertyItem(items, measure, reportDefinition);
+            }
+
+            BlockDataTableHelper.AddPropertyItems(blockDataTable, items, reportDefinition);
+            return blockDataTable;
+        }
+    }
+}
