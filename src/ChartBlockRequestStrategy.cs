@@ -42,7 +42,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             {
                 // The definition's filter is cloned, so the intercept step and the drill-down
                 // edits below change only this request and not the stored chart definition.
-                BlockFilterItemGroup blockFilterItemGroup = WCFObjectHelper.Clone<BlockFilterItemGroup>(chartBlockDefinition.BlockFilter);
+                BlockFilterItemGroup blockFilterItemGroup = ReportUtil.Clone<BlockFilterItemGroup>(chartBlockDefinition.BlockFilter);
                 ReportBlockFactory.InterceptBlockFilter(blockQueryRow, blockFilterItemGroup, reportDefinition.ReportQueryRequest, reportDefinition);
                 blockQueryRow.BlockFilter = blockFilterItemGroup;
             }

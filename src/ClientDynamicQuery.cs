@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using UFIDA.BI.ReportBuilder.ProxyReportRuntime.WCF;
 
 namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
@@ -13,6 +13,12 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
     /// </summary>
     public class ClientDynamicQuery
     {
+        static ClientDynamicQuery()
+        {
+            // The where clauses call ToString() on the object-typed row properties.
+            ParsingConfig.Default.AllowEqualsAndToStringMethodsOnObject = true;
+        }
+
         //字符串常量中的引号按动态linq规则加倍
         private static string EscapeStringLiteral(string value)
         {

@@ -32,7 +32,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             {
                 // Cloned so that intercepting and drill-down edits never change the stored block
                 // definition.
-                blockFilter = WCFObjectHelper.Clone<BlockFilterItemGroup>(metrics.BlockFilter);
+                blockFilter = ReportUtil.Clone<BlockFilterItemGroup>(metrics.BlockFilter);
                 ReportBlockFactory.InterceptBlockFilter(blockQueryRow, blockFilter, reportDefinition.ReportQueryRequest, reportDefinition);
 
                 blockQueryRow.BlockFilter = blockFilter;

@@ -249,10 +249,10 @@ namespace CalcEngine
                     return date.AddMonths(3 * number);
                 case 3: //Month
                     return date.AddMonths(number);
-                case 4://Week
-                    return date.AddDays(7 * number);
-                default://Day
+                case 4://Day
                     return date.AddDays(number);
+                default://Week
+                    return date.AddDays(7 * number);
             }
         }
         // DATEDIFF
@@ -272,12 +272,12 @@ namespace CalcEngine
                 case 3: //Month
                     years = endTime.Year - startTime.Year;
                     return 12 * years + (endTime.Month - startTime.Month);
-                case 4://Week
+                case 4://Day
                     TimeSpan timeSpan = endTime - startTime;
-                    return timeSpan.TotalDays / 7;
-                default://Day
-                    timeSpan = endTime - startTime;
                     return timeSpan.TotalDays;
+                default://Week
+                    timeSpan = endTime - startTime;
+                    return timeSpan.TotalDays / 7;
             }
         }
 
