@@ -221,11 +221,11 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             else if (pi.Operator == (int)FilterOperatorEnum.Begins)
                 templateSQL = templateSQL.Replace(string.Format("{1} like '@[{0}]'", pi.Name, pi.MdxExpress), "1 = 1");
             else if (pi.Operator == (int)FilterOperatorEnum.NotBegins)
-                templateSQL = templateSQL.Replace(string.Format("{1} not like' @[{0}]'", pi.Name, pi.MdxExpress), "1 = 1");
+                templateSQL = templateSQL.Replace(string.Format("{1} not like '@[{0}]'", pi.Name, pi.MdxExpress), "1 = 1");
             else if (pi.Operator == (int)FilterOperatorEnum.Greater)
                 templateSQL = templateSQL.Replace(string.Format("{1} > '@[{0}]'", pi.Name, pi.MdxExpress), "1 = 1");
             else if (pi.Operator == (int)FilterOperatorEnum.GreaterOrEqual)
-                templateSQL = templateSQL.Replace(string.Format("{1} >=' @[{0}]'", pi.Name, pi.MdxExpress), "1 = 1");
+                templateSQL = templateSQL.Replace(string.Format("{1} >= '@[{0}]'", pi.Name, pi.MdxExpress), "1 = 1");
             else if (pi.Operator == (int)FilterOperatorEnum.Less)
                 templateSQL = templateSQL.Replace(string.Format("{1} < '@[{0}]'", pi.Name, pi.MdxExpress), "1 = 1");
             else if (pi.Operator == (int)FilterOperatorEnum.LessOrEqual)
