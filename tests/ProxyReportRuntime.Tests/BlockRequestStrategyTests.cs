@@ -73,9 +73,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
                 Row("East", "150", "", "50", "0"),
                 Row("East", "50", "", "30", "0")
             };
-            RuntimeReportDocument document = new RuntimeReportDocument();
-            document.FilterItems = new ObservableCollection<FilterItemObject>();
-            RuntimeClientBlockPage clientPage = RuntimeClientBlockPageHelper.CreateRuntimeClientBlockPage(document, page, table);
+            RuntimeClientBlockPage clientPage = TestTable.Load(page, table);
 
             List<DynamicBlockDataRow> rows = clientPage.BlockDataTable.Rows;
             Assert.Equal(RowTypeEnum.Common, rows[0].RowType);

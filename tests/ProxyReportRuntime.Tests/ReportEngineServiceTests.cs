@@ -207,11 +207,10 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
         [Fact]
         public void CalculatorBlock_AnswersAPageWithOnlyAnExceptionMessageWhenItCant()
         {
-            RuntimeReportDocument document = new RuntimeReportDocument { FilterItems = new ObservableCollection<FilterItemObject>() };
             RuntimeBlockPage page = Engine.ReportEngineServiceClient.CalculatorBlock(null, null);
 
             Assert.Null(page.Request);
-            RuntimeClientBlockPage clientPage = RuntimeClientBlockPageHelper.CreateRuntimeClientBlockPage(document, page, new DynamicBlockDataTable());
+            RuntimeClientBlockPage clientPage = TestTable.Load(page, new DynamicBlockDataTable());
             Assert.Equal("No block request was given.", clientPage.ExceptionMessage);
             Assert.Empty(clientPage.BlockDataTable.Rows);
 
