@@ -11,7 +11,9 @@ namespace ReportEngineStandIn
     /// <summary>
     /// The page of a CommonBlockRequest: its fixed rows padded to 26 cells (A–Z), and for its
     /// dynamic row the filtered query rows, one per distinct combination of the text items with
-    /// the numeric items summed, under the group totals and a grand total. Rows come in pre-order
+    /// the numeric items summed, sorted by the row's order and cut to its ranking (server items
+    /// only; the client sorts and ranks by client formulas), under the group totals and a grand
+    /// total that sum all the rows. Rows come in pre-order
     /// (a total before its members), each ending with its grouping index: 0 for a detail row,
     /// 1 for the innermost group's total, up to the number of GroupBy items + 1 for the grand total.
     /// </summary>
@@ -24,6 +26,8 @@ namespace ReportEngineStandIn
         {
             public string[] Cells;
             public decimal[] Sums;
+            /// <summary>Left out of the detail rows by the ranking, still counted in the totals.</summary>
+            public bool Dropped;
         }
 
         public static RuntimeBlockPage Calculate(ObservableCollection<QueryResult> querys, BlockRequest blockRequest)
@@ -75,13 +79,7 @@ namespace ReportEngineStandIn
                 ? new List<BlockFilterItem>() : row.BlockFilter.FilterItems.ToList();
             int[] filterColumns = filters.Select(filter => FilterColumn(query, items, filter.ItemName)).ToArray();
 
-            int[] groups = (row.GroupByItems ?? new ObservableCollection<string>()).Select(name =>
-            {
-                int index = items.FindIndex(item => Same(item.Name, name));
-                if (index < 0)
-                    throw new ArgumentException(string.Format("The group item '{0}' is not an item of the block row.", name));
-                return index;
-            }).ToArray();
+            int[] groups = (row.GroupByItems ?? new ObservableCollection<string>()).Select(name => ItemIndex(items, name, "group")).ToArray();
 
             List<Detail> details = new List<Detail>();
             Dictionary<string, Detail> byKey = new Dictionary<string, Detail>();
@@ -105,6 +103,8 @@ namespace ReportEngineStandIn
                 }
             }
 
+            details = Sort(details, items, numeric, row.OrderByItems);
+            Rank(details, items, numeric, groups, row.Ranking);
             output.Add(Row(details, numeric, j => false, groups.Length + 1));
             AddGroups(output, details, numeric, groups, 0);
             return output;
@@ -117,7 +117,7 @@ namespace ReportEngineStandIn
         {
             if (level == groups.Length)
             {
-                foreach (Detail detail in members)
+                foreach (Detail detail in members.Where(detail => !detail.Dropped))
                     output.Add(Row(new List<Detail> { detail }, numeric, j => true, 0));
                 return;
             }
@@ -126,6 +126,46 @@ namespace ReportEngineStandIn
                 List<Detail> groupMembers = group.ToList();
                 output.Add(Row(groupMembers, numeric, j => Array.IndexOf(groups, j, 0, level + 1) >= 0, groups.Length - level));
                 AddGroups(output, groupMembers, numeric, groups, level + 1);
+            }
+        }
+
+        /// <summary>
+        /// The details sorted by the order items that are server items of the row, in their order:
+        /// "Ascending" up, any other direction down; details that tie keep their order.
+        /// </summary>
+        private static List<Detail> Sort(List<Detail> details, List<BlockQueryItem> items, bool[] numeric, ObservableCollection<OrderByItem> orderByItems)
+        {
+            var keys = (orderByItems ?? new ObservableCollection<OrderByItem>())
+                .Select(order => new { Item = ServerItemIndex(items, order.ItemName), Sign = order.OrderByDirection == "Ascending" ? 1 : -1 })
+                .Where(key => key.Item >= 0).ToList();
+            return details.OrderBy(detail => detail, Comparer<Detail>.Create((a, b) =>
+                keys.Select(key => key.Sign * Compare(a, b, numeric, key.Item)).FirstOrDefault(c => c != 0))).ToList();
+        }
+
+        /// <summary>
+        /// Drops the details outside the ranking of a measure that is a server item of the row:
+        /// within each group of the ranking's dimension (each innermost group when it has none),
+        /// the details holding the TopCount highest (BottomCount lowest, which wins when both are
+        /// set) distinct values of the measure stay, ties all kept.
+        /// </summary>
+        private static void Rank(List<Detail> details, List<BlockQueryItem> items, bool[] numeric, int[] groups, Ranking ranking)
+        {
+            int count = ranking == null ? 0 : ranking.BottomCount > 0 ? ranking.BottomCount : ranking.TopCount;
+            int measure = count > 0 ? ServerItemIndex(items, ranking.Measure) : -1;
+            if (measure < 0)
+                return;
+            int sign = ranking.BottomCount > 0 ? 1 : -1;
+            int[] dimension = string.IsNullOrEmpty(ranking.Dimension) ? groups : new[] { ItemIndex(items, ranking.Dimension, "ranking dimension") };
+            foreach (IGrouping<string, Detail> group in details.GroupBy(detail => string.Join("\u0001", dimension.Select(j => detail.Cells[j]))))
+            {
+                List<Detail> ranked = group.OrderBy(detail => detail, Comparer<Detail>.Create((a, b) => sign * Compare(a, b, numeric, measure))).ToList();
+                int distinct = 0;
+                for (int i = 0; i < ranked.Count; i++)
+                {
+                    if (i == 0 || Compare(ranked[i - 1], ranked[i], numeric, measure) != 0)
+                        distinct++;
+                    ranked[i].Dropped = distinct > count;
+                }
             }
         }
 
@@ -153,8 +193,22 @@ namespace ReportEngineStandIn
         /// </summary>
         private static int FilterColumn(QueryResult query, List<BlockQueryItem> items, string itemName)
         {
-            BlockQueryItem item = items.FirstOrDefault(i => Same(i.Name, itemName) && i.CalculateMode != CalculateModeEnum.Client);
-            return Column(query, item != null ? item.ColumnName : itemName);
+            int index = ServerItemIndex(items, itemName);
+            return Column(query, index >= 0 ? items[index].ColumnName : itemName);
+        }
+
+        /// <summary>The index of the row's item of that name that is not a client formula, or -1.</summary>
+        private static int ServerItemIndex(List<BlockQueryItem> items, string name)
+        {
+            return items.FindIndex(item => Same(item.Name, name) && item.CalculateMode != CalculateModeEnum.Client);
+        }
+
+        private static int ItemIndex(List<BlockQueryItem> items, string name, string role)
+        {
+            int index = items.FindIndex(item => Same(item.Name, name));
+            if (index < 0)
+                throw new ArgumentException(string.Format("The {0} item '{1}' is not an item of the block row.", role, name));
+            return index;
         }
 
         private static int Column(QueryResult query, string name)
@@ -198,6 +252,12 @@ namespace ReportEngineStandIn
             if (TryNumber(a, out x) && TryNumber(b, out y))
                 return x.CompareTo(y);
             return string.CompareOrdinal(a ?? string.Empty, b ?? string.Empty);
+        }
+
+        /// <summary>Two details by item j: sums as numbers, text as the other Compare.</summary>
+        private static int Compare(Detail a, Detail b, bool[] numeric, int j)
+        {
+            return numeric[j] ? a.Sums[j].CompareTo(b.Sums[j]) : Compare(a.Cells[j], b.Cells[j]);
         }
 
         private static bool TryNumber(string text, out decimal number)

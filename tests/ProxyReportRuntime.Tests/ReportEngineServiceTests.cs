@@ -177,16 +177,16 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
         }
 
         [Fact]
-        public void Chart_SumsTheMeasureByItsDimension()
+        public void Chart_SumsTheMeasureByItsDimensionInTheServerItemsOrder()
         {
-            Assert.Equal(new[] { "Detail|East|410", "Detail|West|390", "Detail|North|200", "Total||1000" },
+            Assert.Equal(new[] { "Detail|North|200", "Detail|West|390", "Detail|East|410", "Total||1000" },
                 Describe(Calculate("block-chart"), "Region", "Amount"));
         }
 
         [Fact]
-        public void DoubleYChart_SumsBothAxesMeasures()
+        public void DoubleYChart_SumsBothAxesMeasuresAndKeepsTheTopTwoByAServerItem()
         {
-            Assert.Equal(new[] { "Detail|Apple|400|240", "Detail|Pear|350|210", "Detail|Plum|250|150", "Total||1000|600" },
+            Assert.Equal(new[] { "Detail|Apple|400|240", "Detail|Pear|350|210", "Total||1000|600" },
                 Describe(Calculate("block-doubley"), "Product", "Amount", "Cost"));
         }
 
