@@ -111,6 +111,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             }
             foreach (string s in chartBlockDefinition.Measures)
             {
+                if (string.IsNullOrEmpty(s)) continue;
                 rsKeyName = s;
                 ReportBlockFactory.CreateBlockQueryItem(blockQueryRow, (rsKeyName.Substring(1)), reportDefinition.ReportQueryRequest);
             }

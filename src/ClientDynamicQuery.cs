@@ -182,7 +182,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 foreach (var result in queryResult)
                 {
                     DynamicBlockDataRow dbdr = (DynamicBlockDataRow)result;
-                    string key = dbdr.ExecExpress(ReportCommonHelper.FormatExpress(ExtendFieldName)).ToString();
+                    string key = Convert.ToString(dbdr.ExecExpress(ReportCommonHelper.FormatExpress(ExtendFieldName)));
                     // count limits distinct measure values, not rows, so ties are all kept. With
                     // count 2 and measures 9, 9, 7, 5, three rows survive.
                     if (!listId.Contains(key))

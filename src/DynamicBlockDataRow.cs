@@ -16,6 +16,11 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
     /// </summary>
     public class DynamicBlockDataRow
 	{
+        /// <summary>
+        /// The first argument of an aggregate call. It may hold parentheses only in pairs, so a
+        /// match never runs past the closing parenthesis of the call it starts in.
+        /// </summary>
+        private const string FirstArgument = "((?:[^()]|\\([^()]*\\))*?)";
 
         /// <summary>
         /// 子分级的父行号
@@ -305,9 +310,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 }
                 catch
                 {
-                    // This fallback is a boxed int, not a decimal, so a caller checking the
-                    // runtime type sees int here.
-                    return 0;
+                    return 0m;
                 }
             }
             // Any other type code returns the stored value as is, null included.
@@ -678,7 +681,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // This uses the same specific-to-general order as the other aggregates: ",Rows" first,
             // then the dimension list, then the single-argument form. Run earlier, the
             // single-argument form would swallow "x,Rows" whole as its argument.
-            Regex rg = new Regex("Percentage\\((.*?),Rows\\)", RegexOptions.IgnoreCase);
+            Regex rg = new Regex("Percentage\\(" + FirstArgument + ",Rows\\)", RegexOptions.IgnoreCase);
             Match mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -689,7 +692,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Percentage\\((.*?),(.*?)\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Percentage\\(" + FirstArgument + ",(.*?)\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -723,7 +726,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 
         public string MinClient(string expression)
         {
-            Regex rg = new Regex("Min\\((.*?),Block\\)", RegexOptions.IgnoreCase);
+            Regex rg = new Regex("Min\\(" + FirstArgument + ",Block\\)", RegexOptions.IgnoreCase);
             Match mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -734,7 +737,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Min\\((.*?),Rows\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Min\\(" + FirstArgument + ",Rows\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -745,7 +748,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Min\\((.*?),(.*?)\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Min\\(" + FirstArgument + ",(.*?)\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -770,7 +773,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // ",Rows" forms must run first, because the general "Sum\((.*?),(.*?)\)" would also
             // match "Sum(x,Block)" and pass "Block" as a dimension. A Sum call with no comma is
             // not rewritten here; it reaches DataBlock.ExecExpress unchanged.
-            Regex rg = new Regex("Sum\\((.*?),Block\\)", RegexOptions.IgnoreCase);
+            Regex rg = new Regex("Sum\\(" + FirstArgument + ",Block\\)", RegexOptions.IgnoreCase);
             Match mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -785,7 +788,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Sum\\((.*?),Rows\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Sum\\(" + FirstArgument + ",Rows\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -796,11 +799,11 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            // The lazy first group stops at the first comma and the second group stops at the
-            // first closing parenthesis. So the aggregated expression can hold no comma, and
-            // neither part can hold a ")". Example: "Sum(Amount,Region,Year)" gives exp "Amount"
-            // and dimensions { "Region", "Year" }.
-            rg = new Regex("Sum\\((.*?),(.*?)\\)", RegexOptions.IgnoreCase);
+            // The lazy first group stops at the first comma outside a pair of parentheses and the
+            // second group stops at the first closing parenthesis. So the aggregated expression
+            // can hold a comma or a ")" only inside a pair, and the dimensions no ")". Example:
+            // "Sum(Amount,Region,Year)" gives exp "Amount" and dimensions { "Region", "Year" }.
+            rg = new Regex("Sum\\(" + FirstArgument + ",(.*?)\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -821,7 +824,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
         public string MaxClient(string expression)
         {
 
-            Regex rg = new Regex("Max\\((.*?),Block\\)", RegexOptions.IgnoreCase);
+            Regex rg = new Regex("Max\\(" + FirstArgument + ",Block\\)", RegexOptions.IgnoreCase);
             Match mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -832,7 +835,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Max\\((.*?),Rows\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Max\\(" + FirstArgument + ",Rows\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -843,7 +846,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Max\\((.*?),(.*?)\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Max\\(" + FirstArgument + ",(.*?)\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -864,7 +867,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
         public string CountClient(string expression)
         {
 
-            Regex rg = new Regex("Count\\((.*?),Block\\)", RegexOptions.IgnoreCase);
+            Regex rg = new Regex("Count\\(" + FirstArgument + ",Block\\)", RegexOptions.IgnoreCase);
             Match mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -875,7 +878,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Count\\((.*?),Rows\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Count\\(" + FirstArgument + ",Rows\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -886,7 +889,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Count\\((.*?),(.*?)\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Count\\(" + FirstArgument + ",(.*?)\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -922,7 +925,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
         public string AvgClient(string expression)
         {
 
-            Regex rg = new Regex("Avg\\((.*?),Block\\)", RegexOptions.IgnoreCase);
+            Regex rg = new Regex("Avg\\(" + FirstArgument + ",Block\\)", RegexOptions.IgnoreCase);
             Match mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -933,7 +936,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Avg\\((.*?),Rows\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Avg\\(" + FirstArgument + ",Rows\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -944,7 +947,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
             }
-            rg = new Regex("Avg\\((.*?),(.*?)\\)", RegexOptions.IgnoreCase);
+            rg = new Regex("Avg\\(" + FirstArgument + ",(.*?)\\)", RegexOptions.IgnoreCase);
             mc = rg.Match(expression);
             while (mc.Success)
             {
@@ -993,7 +996,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     obj = string.Empty;
                 }
                 if (obj.GetType() == typeof(System.String))
-                    expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("'{0}'", obj.ToString()));
+                    expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("'{0}'", obj.ToString().Replace("'", "''")));
                 else
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
@@ -1013,7 +1016,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     obj = string.Empty;
                 }
                 if (obj.GetType() == typeof(System.String))
-                    expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("'{0}'", obj.ToString()));
+                    expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("'{0}'", obj.ToString().Replace("'", "''")));
                 else
                     expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);
@@ -1045,8 +1048,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             {
                 string exp = mc.Groups[1].Captures[0].ToString();
                 string expResult = this.DataBlock.UserResponse(this, exp);
-                // The response is always inserted as a quoted string, whatever its content.
-                expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("'{0}'", expResult));
+                // The response is always inserted as a quoted string, its quotes doubled.
+                expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("'{0}'", expResult.Replace("'", "''")));
                 mc = rg.Match(expression);
             }
             return expression;

@@ -50,6 +50,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // The quotas are raised to int.MaxValue so that large report results are not rejected
             // by the WCF default size limits.
             binaryEncoding.MaxSessionSize = int.MaxValue;
+            binaryEncoding.ReaderQuotas = System.Xml.XmlDictionaryReaderQuotas.Max;
             elements.Add(binaryEncoding);
 
             TcpTransportBindingElement tcpTransport = new TcpTransportBindingElement();

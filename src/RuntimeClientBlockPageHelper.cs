@@ -16,7 +16,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // Filters are built before the error check so that a page carrying only an exception
             // message still lists the prompt filters.
             CreateRuntimeFilter(reportDocument, clientBlockPage);
-            if (commonBlockReq == null && !string.IsNullOrEmpty(rp.ExceptionMessage))
+            if (commonBlockReq == null || !string.IsNullOrEmpty(rp.ExceptionMessage))
             {
                 clientBlockPage.ExceptionMessage = rp.ExceptionMessage;
                 return clientBlockPage;
@@ -187,11 +187,11 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     {
                         // With column measures, the measures for column j sit next to each other.
                         // For example, 3 measures at j = 2 read cells 6, 7 and 8. Otherwise,
-                        // measure k reads cell measureCount*k + j; with 2 measures at j = 1 that
+                        // measure k reads cell (column count)*k + j; with 2 columns at j = 1 that
                         // is cells 1 and 3. With one measure, both forms read cell j.
                         if (clientBlockPage.MeasureInColumn && measureCount != 1)
                             rowValueArray[rowValues.Count + columnValues.Count + k] = t_currentRow[measureCount *j + k];
-                        else rowValueArray[rowValues.Count + columnValues.Count + k] = t_currentRow[measureCount * k +j];
+                        else rowValueArray[rowValues.Count + columnValues.Count + k] = t_currentRow[columnTemplateRows.Count * k +j];
                     }
                     DynamicBlockDataRow dataRow = blockDataTable.NewRow();
                     dataRow.SetValues(rowValueArray);

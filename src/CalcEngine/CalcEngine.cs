@@ -190,12 +190,17 @@ namespace CalcEngine
                 }
                 else if (c == '\'' || c == '"')
                 {
+                    // A quote written twice inside the string stands for one quote.
                     int end = text.IndexOf(c, i + 1);
+                    while (end >= 0 && end + 1 < text.Length && text[end + 1] == c)
+                    {
+                        end = text.IndexOf(c, end + 2);
+                    }
                     if (end < 0)
                     {
                         throw new FormatException("Unclosed string.");
                     }
-                    tokens.Add(new Token(text.Substring(i + 1, end - i - 1), TKID.Atom, TKTYPE.Literal));
+                    tokens.Add(new Token(text.Substring(i + 1, end - i - 1).Replace(new string(c, 2), c.ToString()), TKID.Atom, TKTYPE.Literal));
                     i = end + 1;
                 }
                 else if (char.IsLetter(c) || c == '_')

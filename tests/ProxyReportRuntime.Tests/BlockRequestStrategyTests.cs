@@ -88,7 +88,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
             ChartBlockDefinition block = new ChartBlockDefinition();
             block.BlockType = ReportBlockTypeEnum.DoubleYChart;
             block.Dimension1 = "=Region";
-            block.Measures = Row("=Amount", "=Margin");
+            block.Measures = Row("=Amount", "", "=Margin");
             block.Y2Measures = Row("=Cost");
             BlockRequestContext context = new BlockRequestContext(TestReport.Create());
 

@@ -104,6 +104,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
         [InlineData("Count([Product])", 5, "0")]
         [InlineData("Count([Amount])", 3, "0")]
         [InlineData("Max([Amount],Block)-Min([Amount],Block)+Sum([Amount],[Region])", 4, "150")]
+        [InlineData("Sum([Amount],[Region])/Sum([Amount],Block)", 4, "0.08")]
+        [InlineData("Count([Product])+Count([Amount],[Region])", 0, "4")]
         public void AggregatesReadTheBlockTheDetailRowsOrTheRowsOfTheSameDimension(string formula, int row, string expected)
         {
             DynamicBlockDataTable table = Sales();
@@ -119,6 +121,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
         [InlineData("Percentage([Discount])", 4, "0")]
         [InlineData("Percentage([Discount],Rows)", 4, "0")]
         [InlineData("Percentage([Discount],[Region])", 4, "0")]
+        [InlineData("Percentage([Amount])+Percentage([Amount],[Region])", 4, "0.81")]
         public void PercentageDividesByTheLastRowTheDetailRowsOrTheDimensionAndGivesZeroOnAZeroTotal(string formula, int row, string expected)
         {
             DynamicBlockDataTable table = Sales(TestTable.Formula("[Share]", formula));
@@ -153,11 +156,14 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
                 TestTable.Formula("[Mine]", "IF([Region] = UserResponse([Region]), [Amount], 0)"));
             table.PromptList["Region"] = new List<string> { "West", "East" };
 
-            TestTable.Load(table, "|300|1", "East|200|0", "West|100|0");
+            TestTable.Load(table, "|300|1", "East|200|0", "West|100|0", "O'Neill|0|0");
 
-            Assert.Equal(new object[] { 0m, 100m, 0m }, Column(table, "[Mine]"));
+            Assert.Equal(new object[] { 0m, 100m, 0m, 0m }, Column(table, "[Mine]"));
             Assert.Equal("West!", table.Rows[0].ExecExpress("UserResponse([Region]) & '!'"));
             Assert.Equal("", table.Rows[0].ExecExpress("UserResponse([Product])"));
+            table.PromptList["Product"] = new List<string> { "Jo's" };
+            Assert.Equal("Jo's!", table.Rows[0].ExecExpress("UserResponse([Product]) & '!'"));
+            Assert.Equal("O'Neill", table.Rows[1].ExecExpress("Next([Region])"));
         }
 
         [Fact]
@@ -169,6 +175,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
             Assert.Equal(240m, table.Rows[0].GetValueByName("[Twice]"));
             Assert.Equal("", table.Rows[0].ExecExpress("Nosuch([Amount])"));
             Assert.Equal("", table.Rows[0].ExecExpress("[Amount] +"));
+            // Sum has no one-argument form; the call after it is still summed by region.
+            Assert.Equal("", table.Rows[0].ExecExpress("Sum([Amount])+Sum([Amount],[Region])"));
         }
 
         [Fact]

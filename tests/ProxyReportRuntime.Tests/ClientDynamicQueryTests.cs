@@ -94,6 +94,22 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
             Assert.Equal(new[] { east, west, total }, new[] { eastTotal, result[result.Count - 2], result.Last() }.Select(r => r.ChildrenCount).ToArray());
         }
 
+        [Theory]
+        // A cost that is no number leaves the margin as empty text; a copy of an empty cost is null.
+        [InlineData("[Amount]-[Cost]", "n/a")]
+        [InlineData("[Cost]", "")]
+        public void RankingOnAClientFormulaKeepsARowWithoutANumber(string margin, string cost)
+        {
+            DynamicBlockDataTable table = TestTable.Create(
+                TestTable.Text("[Label]"), TestTable.Number("[Amount]"), TestTable.Number("[Cost]"), TestTable.Formula("[Margin]", margin));
+            RuntimeClientBlockPage page = TestTable.Load(table, "|250|80|1", "Pen|150|60|0", "Ink|60|" + cost + "|0", "Cap|40|20|0");
+            TableBlockDefinition block = Block();
+            block.BlockRanking.BottomCount = 1;
+            block.BlockRanking.Measure = "Margin";
+
+            Assert.Equal("Ink,", Labels(ClientDynamicQuery.ExecuteClientQuery(TestReport.Create(), block, page)));
+        }
+
         [Fact]
         public void BlockWithoutClientFilterSortOrRankingGetsTheTablesOwnRows()
         {

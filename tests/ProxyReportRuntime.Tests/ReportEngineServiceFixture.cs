@@ -12,7 +12,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
 {
     /// <summary>
     /// The stand-in report engine server, hosted once for the test run on port 4506, serving a
-    /// copy of its sample plus "sales-view": the sample definition with a ViewMessage.
+    /// copy of its sample plus "sales-view": the sample definition with a ViewMessage longer than
+    /// the default reader quota for strings (8192).
     /// </summary>
     public sealed class ReportEngineServiceFixture : IDisposable
     {
@@ -32,7 +33,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
             ReportDefinition definition;
             using (FileStream stream = File.OpenRead(Path.Combine(folder, "sales.xml")))
                 definition = (ReportDefinition)serializer.ReadObject(stream);
-            definition.ViewMessage = "Only for the sales team";
+            definition.ViewMessage = "Only for the sales team" + new string('.', 10000);
             using (FileStream stream = File.Create(Path.Combine(folder, "sales-view.xml")))
                 serializer.WriteObject(stream, definition);
 

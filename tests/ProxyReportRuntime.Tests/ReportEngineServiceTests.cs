@@ -213,6 +213,12 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime.Tests
             RuntimeClientBlockPage clientPage = TestTable.Load(page, new DynamicBlockDataTable());
             Assert.Equal("No block request was given.", clientPage.ExceptionMessage);
             Assert.Empty(clientPage.BlockDataTable.Rows);
+            Assert.Empty(TestTable.Load(new RuntimeBlockPage(), new DynamicBlockDataTable()).BlockDataTable.Rows);
+            DynamicBlockDataTable table = TestTable.Create(TestTable.Text("[Region]"));
+            RuntimeBlockPage stopped = TestTable.Page(table, "East|0");
+            stopped.ExceptionMessage = "Stopped";
+            Assert.Equal("Stopped", TestTable.Load(stopped, table).ExceptionMessage);
+            Assert.Empty(table.Rows);
 
             BlockQueryDynamicRow row = new BlockQueryDynamicRow
             {
