@@ -770,7 +770,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
         {
 
             // Patterns are tried from the most specific tail to the most general. The ",Block" and
-            // ",Rows" forms must run first, because the general "Sum\((.*?),(.*?)\)" would also
+            // ",Rows" forms must run first, because the general "Sum(exp,dimensions)" would also
             // match "Sum(x,Block)" and pass "Block" as a dimension. A Sum call with no comma is
             // not rewritten here; it reaches DataBlock.ExecExpress unchanged.
             Regex rg = new Regex("Sum\\(" + FirstArgument + ",Block\\)", RegexOptions.IgnoreCase);
