@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Dynamic.Core;
 using UFIDA.BI.ReportBuilder.ProxyReportRuntime.WCF;
@@ -26,6 +27,14 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             if (value == null) return value;
             return value.Replace("\"", "\"\"");
         }
+        //数值常量先按数字解析, 再以固定格式写回
+        private static string DecimalLiteral(string value)
+        {
+            // Null passes through unchanged, as in EscapeStringLiteral. Text that is not a number
+            // throws FormatException instead of becoming part of the expression.
+            if (value == null) return value;
+            return decimal.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+        }
         //组创动态linq语句 where 子句
         private static string CreateDlinqWhereClause(ReportDefinition reportDefinition, DynamicBlockDataTable bdt, BlockFilterItem bfi)
         {
@@ -40,50 +49,50 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 // 2 becomes NotNullDynamicProperty3.
                 int PropertyOrdinal = bdt.PropertyIndexList[ReportCommonHelper.FormatExpress(ExtendFieldName)] + 1;
                 string subclause = string.Format("NotNullDynamicProperty{0}.ToString()", PropertyOrdinal);
-                // DO-typed items compare as decimals, with the value inserted unquoted. Other
+                // DO-typed items compare as decimals, with the value inserted as a number. Other
                 // types compare their ToString() text against a quoted string literal.
                 if (ro.DataType == TypeCodeEnum.DO)
                     subclause = string.Format("Convert.ToDecimal(NotNullDynamicProperty{0})", PropertyOrdinal);
                 if (bfi.Operator == OperatorEnum.Equal)
                 {
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}={1})", subclause, bfi.Value1[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}={1})", subclause, DecimalLiteral(bfi.Value1[0]));
                     else return string.Format("( {0}=\"{1}\")", subclause, EscapeStringLiteral(bfi.Value1[0]));
                 }
                 else if (bfi.Operator == OperatorEnum.NotEqual)
                 {
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<>{1})", subclause, bfi.Value1[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<>{1})", subclause, DecimalLiteral(bfi.Value1[0]));
                     else return string.Format("( {0}<>\"{1}\")", subclause, EscapeStringLiteral(bfi.Value1[0]));
                 }
                 else if (bfi.Operator == OperatorEnum.GreaterThan)
                 {
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}>{1})", subclause, bfi.Value1[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}>{1})", subclause, DecimalLiteral(bfi.Value1[0]));
                     else return string.Format("( {0}>\"{1}\")", subclause, EscapeStringLiteral(bfi.Value1[0]));
                 }
                 else if (bfi.Operator == OperatorEnum.GreaterThanOrEqual)
                 {
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}>={1})", subclause, bfi.Value1[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}>={1})", subclause, DecimalLiteral(bfi.Value1[0]));
                     else return string.Format("( {0}>=\"{1}\")", subclause, EscapeStringLiteral(bfi.Value1[0]));
                 }
                 else if (bfi.Operator == OperatorEnum.LessThan)
                 {
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<{1})", subclause, bfi.Value1[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<{1})", subclause, DecimalLiteral(bfi.Value1[0]));
                     else return string.Format("( {0}<\"{1}\")", subclause, EscapeStringLiteral(bfi.Value1[0]));
                 }
                 else if (bfi.Operator == OperatorEnum.LessThanOrEqual)
                 {
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<={1})", subclause, bfi.Value1[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<={1})", subclause, DecimalLiteral(bfi.Value1[0]));
                     else return string.Format("( {0}<=\"{1}\")", subclause, EscapeStringLiteral(bfi.Value1[0]));
                 }
                 else if (bfi.Operator == OperatorEnum.Range)
                 {
                     // Range includes both ends. NotRange keeps only values strictly below Value1
                     // or above Value2.
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}>={1} and {0}<={2} )", subclause, bfi.Value1[0], bfi.Value2[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}>={1} and {0}<={2} )", subclause, DecimalLiteral(bfi.Value1[0]), DecimalLiteral(bfi.Value2[0]));
                     else return string.Format("( {0}>=\"{1}\" and {0}<=\"{2}\" )", subclause, EscapeStringLiteral(bfi.Value1[0]), EscapeStringLiteral(bfi.Value2[0]));
                 }
                 else if (bfi.Operator == OperatorEnum.NotRange)
                 {
-                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<{1} or {0}>{2} )", subclause, bfi.Value1[0], bfi.Value2[0]);
+                    if (ro.DataType == TypeCodeEnum.DO) return string.Format("( {0}<{1} or {0}>{2} )", subclause, DecimalLiteral(bfi.Value1[0]), DecimalLiteral(bfi.Value2[0]));
                     else return string.Format("( {0}<\"{1}\" or {0}>\"{2}\" )", subclause, EscapeStringLiteral(bfi.Value1[0]), EscapeStringLiteral(bfi.Value2[0]));
                 }
             }
