@@ -188,9 +188,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 string subclause = string.Format("NotNullDynamicProperty{0} {1}", dbdrList[0].DataBlock.PropertyIndexList[ReportCommonHelper.FormatExpress(ExtendFieldName)] + 1, direction);
                 var queryResult = dbdrList.AsQueryable().OrderBy(subclause);
                 List<string> listId = new List<string>();
-                foreach (var result in queryResult)
+                foreach (DynamicBlockDataRow dbdr in queryResult)
                 {
-                    DynamicBlockDataRow dbdr = (DynamicBlockDataRow)result;
                     string key = Convert.ToString(dbdr.ExecExpress(ReportCommonHelper.FormatExpress(ExtendFieldName)));
                     // count limits distinct measure values, not rows, so ties are all kept. With
                     // count 2 and measures 9, 9, 7, 5, three rows survive.
@@ -225,7 +224,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             }
             List<DynamicBlockDataRow> returnList = new List<DynamicBlockDataRow>();
             DynamicBlockDataTable bdt = clientBlockPage.BlockDataTable;
-            var queryResult = (IQueryable)null;
+            IQueryable queryResult;
             string direction = string.Empty;
             int num = 0;
             bool isClienRanking = false;
@@ -285,8 +284,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             else
             {
                 // With no extra sort keys, Where alone keeps the table's existing row order.
-                if (orderByClause == "OrderId asc") queryResult = (IQueryable)clientBlockPage.BlockDataTable.Rows.AsQueryable().Where(whereClause);
-                else queryResult = (IQueryable)clientBlockPage.BlockDataTable.Rows.AsQueryable().Where(whereClause).OrderBy(orderByClause);
+                if (orderByClause == "OrderId asc") queryResult = clientBlockPage.BlockDataTable.Rows.AsQueryable().Where(whereClause);
+                else queryResult = clientBlockPage.BlockDataTable.Rows.AsQueryable().Where(whereClause).OrderBy(orderByClause);
                 foreach (DynamicBlockDataRow dataRow in queryResult)
                 {
                     returnList.Add(dataRow);

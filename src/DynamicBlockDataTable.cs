@@ -581,7 +581,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // A zero group total returns 0 instead of dividing.
             if (result == 0) return 0;
 
-            return (decimal)Convert.ToDecimal(row.ExecExpress(express)) / result;
+            return Convert.ToDecimal(row.ExecExpress(express)) / result;
         }
 
         public decimal RunningSum(DynamicBlockDataRow row, string express)

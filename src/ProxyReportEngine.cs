@@ -72,8 +72,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // to deserialize under the default limit.
             foreach (var op in client.Endpoint.Contract.Operations)
             {
-                var dataContractBehavior = op.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>()
-                    as System.ServiceModel.Description.DataContractSerializerOperationBehavior;
+                var dataContractBehavior = op.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
                 if (dataContractBehavior != null)
                 {
                     dataContractBehavior.MaxItemsInObjectGraph = int.MaxValue;

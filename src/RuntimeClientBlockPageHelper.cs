@@ -120,9 +120,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             CrossBlockRequest commonBlockReq = rp.Request as CrossBlockRequest;
             CreateRuntimeFilter(reportDocument, clientBlockPage);
 
-            foreach (CrossHeaderTreeItem columns in rp.CrossColumnHeader.Children)
+            foreach (CrossHeaderTreeItem columnItem in rp.CrossColumnHeader.Children)
             {
-                CrossHeaderTreeItem columnItem = columns as CrossHeaderTreeItem;
                 CreateColumnArea(clientBlockPage
                                         , clientBlockPage.ColumnArea
                                         , columnItem
@@ -132,9 +131,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // above.
             clientBlockPage.ColumnArea.Level = rp.CrossColumnHeader.Level;
 
-            foreach (CrossHeaderTreeItem rows in rp.CrossRowHeader.Children)
+            foreach (CrossHeaderTreeItem rowItem in rp.CrossRowHeader.Children)
             {
-                CrossHeaderTreeItem rowItem = rows as CrossHeaderTreeItem;
                 CreateRowArea(clientBlockPage
                                 , clientBlockPage.RowArea
                                 , rowItem
