@@ -95,7 +95,6 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             }
             blockQueryRow.Items = new ObservableCollection<BlockQueryItem>();
             blockRequest.Rows.Add(blockQueryRow);
-            BlockQueryItem blockQueryItem = new BlockQueryItem();
             // A chart without Dimension1 yields null even though the row was already added to
             // blockRequest.
             if (string.IsNullOrEmpty(chartBlockDefinition.Dimension1)) return null;

@@ -123,9 +123,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // group counts match the rows that remain.
             foreach (DynamicBlockDataRow removeDataRow in removeDataRows)
             {
-                DynamicBlockDataRow dbdr = removeDataRow;
                 DynamicBlockDataRow pareDBD;
-                for (pareDBD = dbdr.ParentRow; pareDBD != null; pareDBD = pareDBD.ParentRow)
+                for (pareDBD = removeDataRow.ParentRow; pareDBD != null; pareDBD = pareDBD.ParentRow)
                 {
                     pareDBD.ChildrenCount--;
                 }
@@ -277,10 +276,9 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 if (ro is FormulaItem && (ro as FormulaItem).CalculateMode == CalculateModeEnum.Client)
                     foundTm = true;
             }
-            List<DynamicBlockDataRow> tm = new List<DynamicBlockDataRow>();
             // With no client filter and no client-formula sort, the table's own Rows list is
             // returned. Ranking below then removes rows from BlockDataTable.Rows itself.
-            if (whereClause == " 1 = 1 " && !foundTm && tm.Count == 0) returnList = clientBlockPage.BlockDataTable.Rows;
+            if (whereClause == " 1 = 1 " && !foundTm) returnList = clientBlockPage.BlockDataTable.Rows;
             else
             {
                 // With no extra sort keys, Where alone keeps the table's existing row order.

@@ -1032,7 +1032,6 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             Match mc = rg.Match(expression);
             while (mc.Success)
             {
-                string exp = mc.Groups[1].Captures[0].ToString();
                 object obj = this.DataBlock.GetRowIndex(this);
                 expression = expression.Replace(mc.Groups[0].Captures[0].ToString(), string.Format("{0}", obj.ToString()));
                 mc = rg.Match(expression);

@@ -263,12 +263,10 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             if (SumInBlockList.ContainsKey(express))
                 return SumInBlockList[express];
 
-            decimal result = 0;
-
             // The block total is read from the last row's own value of the expression rather than
             // summed, so that row must already carry the total. An empty Rows list throws
             // ArgumentOutOfRangeException here.
-            result = Convert.ToDecimal(Rows[Rows.Count - 1].ExecExpress(express));
+            decimal result = Convert.ToDecimal(Rows[Rows.Count - 1].ExecExpress(express));
 
             SumInBlockList.Add(express, result);
             return result;
@@ -527,8 +525,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 
         public decimal Percentage(DynamicBlockDataRow row, string expression)
         {
-            decimal result = 0;
-            result = Convert.ToDecimal(row.ExecExpress(expression));
+            decimal result = Convert.ToDecimal(row.ExecExpress(expression));
 
             // The denominator is the last row's value, as in SumInBlock. For example, a row value
             // of 25 over a last-row value of 200 gives 0.125.
@@ -539,15 +536,13 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 
         public decimal PercentageInRows(DynamicBlockDataRow row, string expression)
         {
-            decimal result = 0;
             // 获取本行的值
-            result = Convert.ToDecimal(row.ExecExpress(expression));
+            decimal result = Convert.ToDecimal(row.ExecExpress(expression));
 
             // 获取块中明细行的和
-            decimal AllResult;
             // The denominator comes from SumInRows, so it shares that cache and also leaves out
             // the last row.
-            AllResult = SumInRows(expression);
+            decimal AllResult = SumInRows(expression);
 
             // 求比例值
             if (AllResult == 0) return 0;
@@ -572,10 +567,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     }
                 }
 
-                if (IsOK)
-                {
-                    if (IsOK) result = result + Convert.ToDecimal(datarow.ExecExpress(express));
-                }
+                if (IsOK) result = result + Convert.ToDecimal(datarow.ExecExpress(express));
             }
 
             // A zero group total returns 0 instead of dividing.

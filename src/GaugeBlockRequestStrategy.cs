@@ -111,10 +111,9 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             DynamicBlockDataTable blockDataTable = new DynamicBlockDataTable();
 
             List<PropertyItem> items = new List<PropertyItem>();
-            string measure = "";
 
             // Measure1 is added without an empty check, unlike Measure2.
-            measure = metrics.Measure1;
+            string measure = metrics.Measure1;
             BlockDataTableHelper.AddPropertyItem(items, measure, reportDefinition);
 
             if (!string.IsNullOrEmpty(metrics.Measure2))

@@ -109,8 +109,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                         fi.Value1.Clear();
                         foreach (string v in pi.CaptionValues)
                         {
-                            string value = v;
-                            fi.Value1.Add(value);
+                            fi.Value1.Add(v);
                         }
                     }
                     else if (pi.Name == fi.Prompt2)
@@ -118,8 +117,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                         fi.Value2.Clear();
                         foreach (string v in pi.CaptionValues)
                         {
-                            string value = v;
-                            fi.Value2.Add(value);
+                            fi.Value2.Add(v);
                         }
                     }
                 }
@@ -250,7 +248,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 stream.Read(buffer, 0, buffer.Length);
             }
 
-            formatter = new DataContractSerializer(typeof(ReportSheetDefinition)); ;
+            formatter = new DataContractSerializer(typeof(ReportSheetDefinition));
             using (MemoryStream stream = new MemoryStream(buffer))
             {
                 stream.Seek(0, SeekOrigin.Begin);
@@ -276,7 +274,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 stream.Read(buffer, 0, buffer.Length);
             }
 
-            formatter = new DataContractSerializer(typeof(T)); ;
+            formatter = new DataContractSerializer(typeof(T));
             using (MemoryStream stream = new MemoryStream(buffer))
             {
                 stream.Seek(0, SeekOrigin.Begin);

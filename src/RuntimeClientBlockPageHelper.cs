@@ -117,7 +117,6 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
         {
             RuntimeClientBlockPage clientBlockPage = new RuntimeClientBlockPage();
             clientBlockPage.BlockDataTable = blockDataTable;
-            CrossBlockRequest commonBlockReq = rp.Request as CrossBlockRequest;
             CreateRuntimeFilter(reportDocument, clientBlockPage);
 
             foreach (CrossHeaderTreeItem columnItem in rp.CrossColumnHeader.Children)

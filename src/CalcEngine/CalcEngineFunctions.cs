@@ -354,7 +354,7 @@ namespace CalcEngine
         static object Rank(List<Expression> p)
         {
             decimal x;
-            bool parse = decimal.TryParse(p[0].Evaluate().ToString(), out x);
+            decimal.TryParse(p[0].Evaluate().ToString(), out x);
             return x;
         }
 
@@ -362,7 +362,7 @@ namespace CalcEngine
         static object RunningSum(List<Expression> p)
         {
             decimal x;
-            bool parse = decimal.TryParse(p[0].Evaluate().ToString(), out x);
+            decimal.TryParse(p[0].Evaluate().ToString(), out x);
             return x;
         }
 
