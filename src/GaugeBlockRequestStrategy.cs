@@ -72,8 +72,8 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 
                         BlockFilterItem filterItem = new BlockFilterItem();
                         filterItem.ItemName = key;
-                        // Operator 0 with a single value in Value1.
-                        filterItem.Operator = 0;
+                        // Equal, with a single value in Value1.
+                        filterItem.Operator = OperatorEnum.Equal;
                         filterItem.DrilldownItem = true;
 
                         filterItem.Value1 = new ObservableCollection<string>();

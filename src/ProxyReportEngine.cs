@@ -55,7 +55,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 
             TcpTransportBindingElement tcpTransport = new TcpTransportBindingElement();
             tcpTransport.MaxBufferSize = int.MaxValue;
-            tcpTransport.MaxReceivedMessageSize = 2147483647;
+            tcpTransport.MaxReceivedMessageSize = int.MaxValue;
             elements.Add(tcpTransport);
 
             CustomBinding binding = new CustomBinding(elements);
