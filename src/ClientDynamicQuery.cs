@@ -123,10 +123,10 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // group counts match the rows that remain.
             foreach (DynamicBlockDataRow removeDataRow in removeDataRows)
             {
-                DynamicBlockDataRow pareDBD;
-                for (pareDBD = removeDataRow.ParentRow; pareDBD != null; pareDBD = pareDBD.ParentRow)
+                DynamicBlockDataRow parentRow;
+                for (parentRow = removeDataRow.ParentRow; parentRow != null; parentRow = parentRow.ParentRow)
                 {
-                    pareDBD.ChildrenCount--;
+                    parentRow.ChildrenCount--;
                 }
             }
         }
@@ -226,7 +226,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             IQueryable queryResult;
             string direction = string.Empty;
             int num = 0;
-            bool isClienRanking = false;
+            bool isClientRanking = false;
             if (blockDefinition.BlockRanking.TopCount > 0)
             {
                 num = blockDefinition.BlockRanking.TopCount;
@@ -246,7 +246,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 ResultObject ro = ReportBlockFactory.GetResultObject(m, reportDefinition);
                 if (ro is FormulaItem && (ro as FormulaItem).CalculateMode == CalculateModeEnum.Client)
                 {
-                    isClienRanking = true;
+                    isClientRanking = true;
                 }
             }
 
@@ -261,7 +261,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             // OrderId always leads, so the keys appended below only order rows that share an
             // OrderId.
             string orderByClause = "OrderId asc";
-            bool foundTm = false;
+            bool isClientOrderBy = false;
             foreach (OrderByItem oi in blockDefinition.BlockOrderBy.OrderByItems)
             {
                 string key = string.Format("={0}", oi.ItemName);
@@ -274,11 +274,11 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 if (oi.OrderByDirection == "Ascending") orderByClause += string.Format(" ,{0} asc", subclause);
                 else orderByClause += string.Format(" ,{0} desc", subclause);
                 if (ro is FormulaItem && (ro as FormulaItem).CalculateMode == CalculateModeEnum.Client)
-                    foundTm = true;
+                    isClientOrderBy = true;
             }
             // With no client filter and no client-formula sort, the table's own Rows list is
             // returned. Ranking below then removes rows from BlockDataTable.Rows itself.
-            if (whereClause == " 1 = 1 " && !foundTm) returnList = clientBlockPage.BlockDataTable.Rows;
+            if (whereClause == " 1 = 1 " && !isClientOrderBy) returnList = clientBlockPage.BlockDataTable.Rows;
             else
             {
                 // With no extra sort keys, Where alone keeps the table's existing row order.
@@ -290,7 +290,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 }
             }
             //客户端计算的默认与mdx相同,先处理filter,再处理ranking
-            if (isClienRanking)
+            if (isClientRanking)
                 ExecCustomRanking(returnList, num, blockDefinition.BlockRanking.Dimension, blockDefinition.BlockRanking.Measure, direction);
             return returnList;
         }

@@ -529,9 +529,9 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 
             // The denominator is the last row's value, as in SumInBlock. For example, a row value
             // of 25 over a last-row value of 200 gives 0.125.
-            decimal AllResul = Convert.ToDecimal(Rows[Rows.Count - 1].ExecExpress(expression));
-            if (AllResul == 0) return 0;
-            return result / AllResul;
+            decimal AllResult = Convert.ToDecimal(Rows[Rows.Count - 1].ExecExpress(expression));
+            if (AllResult == 0) return 0;
+            return result / AllResult;
         }
 
         public decimal PercentageInRows(DynamicBlockDataRow row, string expression)

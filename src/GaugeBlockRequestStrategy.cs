@@ -8,9 +8,9 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
     {
         public BlockRequest CreateBlockRequest(ReportDefinition reportDefinition, ReportBlockDefinition reportBlockDefinition, FilterItems fis)
         {
-            // Assumes the block is a gauge; any other type leaves metrics null and fails at its
-            // first use.
-            GaugeBlockDefinition metrics = reportBlockDefinition as GaugeBlockDefinition;
+            // Assumes the block is a gauge; any other type leaves gaugeBlockDefinition null and
+            // fails at its first use.
+            GaugeBlockDefinition gaugeBlockDefinition = reportBlockDefinition as GaugeBlockDefinition;
 
             // 只会有一个块
             CommonBlockRequest blockRequest = new CommonBlockRequest();
@@ -21,25 +21,24 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             blockQueryRow.Items = new ObservableCollection<BlockQueryItem>();
             blockRequest.Rows.Add(blockQueryRow);
 
-            if (metrics.CalculateDimensions != null)
-                blockQueryRow.CalculateDimensions = metrics.CalculateDimensions;
+            if (gaugeBlockDefinition.CalculateDimensions != null)
+                blockQueryRow.CalculateDimensions = gaugeBlockDefinition.CalculateDimensions;
             else
                 blockQueryRow.CalculateDimensions = new ObservableCollection<string>();
 
             BlockFilterItemGroup blockFilter;
 
-            if (metrics.BlockFilter != null)
+            if (gaugeBlockDefinition.BlockFilter != null)
             {
                 // Cloned so that intercepting and drill-down edits never change the stored block
                 // definition.
-                blockFilter = ReportUtil.Clone<BlockFilterItemGroup>(metrics.BlockFilter);
+                blockFilter = ReportUtil.Clone<BlockFilterItemGroup>(gaugeBlockDefinition.BlockFilter);
                 ReportBlockFactory.InterceptBlockFilter(blockQueryRow, blockFilter, reportDefinition.ReportQueryRequest, reportDefinition);
 
                 blockQueryRow.BlockFilter = blockFilter;
             }
 
-            // Drill-down values need a filter group to go into; this checks the block's own
-            // filter, not the gauge's.
+            // Drill-down values need a filter group to go into.
             if (reportBlockDefinition.BlockFilter == null && fis.Count != 0)
             {
                 blockQueryRow.BlockFilter = new BlockFilterItemGroup();
@@ -84,9 +83,9 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             }
 
             // 加度量
-            if (!string.IsNullOrEmpty(metrics.Measure1))
+            if (!string.IsNullOrEmpty(gaugeBlockDefinition.Measure1))
             {
-                string measure = metrics.Measure1;
+                string measure = gaugeBlockDefinition.Measure1;
 
                 // Measures are stored with a one-character prefix that is stripped; a measure of
                 // length 1 adds nothing.
@@ -94,9 +93,9 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                     ReportBlockFactory.CreateBlockQueryItem(blockQueryRow, measure.Substring(1),reportDefinition.ReportQueryRequest);
             }
 
-            if (!string.IsNullOrEmpty(metrics.Measure2))
+            if (!string.IsNullOrEmpty(gaugeBlockDefinition.Measure2))
             {
-                string measure = metrics.Measure2;
+                string measure = gaugeBlockDefinition.Measure2;
 
                 if (measure.Length > 1)
                     ReportBlockFactory.CreateBlockQueryItem(blockQueryRow, measure.Substring(1),reportDefinition.ReportQueryRequest);
@@ -107,18 +106,18 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 
         public DynamicBlockDataTable CreateBlockDataTable(ReportDefinition reportDefinition, ReportBlockDefinition reportBlockDefinition)
         {
-            GaugeBlockDefinition metrics = reportBlockDefinition as GaugeBlockDefinition;
+            GaugeBlockDefinition gaugeBlockDefinition = reportBlockDefinition as GaugeBlockDefinition;
             DynamicBlockDataTable blockDataTable = new DynamicBlockDataTable();
 
             List<PropertyItem> items = new List<PropertyItem>();
 
             // Measure1 is added without an empty check, unlike Measure2.
-            string measure = metrics.Measure1;
+            string measure = gaugeBlockDefinition.Measure1;
             BlockDataTableHelper.AddPropertyItem(items, measure, reportDefinition);
 
-            if (!string.IsNullOrEmpty(metrics.Measure2))
+            if (!string.IsNullOrEmpty(gaugeBlockDefinition.Measure2))
             {
-                measure = metrics.Measure2;
+                measure = gaugeBlockDefinition.Measure2;
                 BlockDataTableHelper.AddPropertyItem(items, measure, reportDefinition);
             }
 

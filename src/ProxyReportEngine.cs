@@ -200,27 +200,27 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
                 // once. Some callers reach this without checking first and rely on it.
                 if (this.ReportDefinition == null)
                 {
-                    ReportDefinition ReportDefinition = ReportEngineServiceClient.GetReportDefinition(reportId);
+                    ReportDefinition definition = ReportEngineServiceClient.GetReportDefinition(reportId);
 
-                    this.BlockRequestContext = new BlockRequestContext(ReportDefinition);
-                    this.RuntimeReportDocument = ReportEngineServiceClient.Calculator("", ReportDefinition.ReportQueryRequest);
+                    this.BlockRequestContext = new BlockRequestContext(definition);
+                    this.RuntimeReportDocument = ReportEngineServiceClient.Calculator("", definition.ReportQueryRequest);
                     if (createTempTableData)
                     {
                         this.ReportEngineServiceClient.CreateTempTableData(
                             this.RuntimeReportDocument.QueryResponse.Querys,
-                            ReportDefinition.ReportQueryRequest.FormulaItems,
-                            ReportDefinition.ReportQueryRequest.MergeDimensionItems,
-                            GetPromptNameValueList(ReportDefinition), true);
+                            definition.ReportQueryRequest.FormulaItems,
+                            definition.ReportQueryRequest.MergeDimensionItems,
+                            GetPromptNameValueList(definition), true);
                     }
                     // The definition is assigned only after the service calls succeed. If they
                     // throw, it stays null and the next call loads again, even though
                     // BlockRequestContext and RuntimeReportDocument have already been replaced.
-                    this.ReportDefinition = ReportDefinition;
+                    this.ReportDefinition = definition;
 
                     CalculateBlockGroupDict = new Dictionary<string, CalculateBlockGroup>();
                     BlockDict = new Dictionary<int, string>();
 
-                    foreach (ReportSheetDefinition sheetDefinition in ReportDefinition.Sheets)
+                    foreach (ReportSheetDefinition sheetDefinition in definition.Sheets)
                     {
                         // All fixed tables on a sheet share this one group, so calculating any of
                         // them recalculates every fixed table on that sheet. Every other block
