@@ -10,7 +10,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
 {
     /// <summary>
     /// Filters, sorts and ranks rows already loaded for a block. It only acts on formulas whose
-    /// CalculateMode is Client, and it works through System.Linq.Dynamic expression strings.
+    /// CalculateMode is Client, and it works through System.Linq.Dynamic.Core expression strings.
     /// </summary>
     public class ClientDynamicQuery
     {

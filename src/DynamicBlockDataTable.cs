@@ -71,7 +71,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             Rows = new List<DynamicBlockDataRow>();
             PromptList = new Dictionary<string, List<string>>();
             this.CalcEngine = new ExpressionCalcEngine();
-            // The engine is shared by every row of this table, so evaluations must not overlap.
+            // At runtime an evaluation error gives an empty string instead of throwing.
             this.CalcEngine.IsRuntime = true;
         }
         public void Calculate()
