@@ -1,6 +1,3 @@
-#undef EXTERN_REGEX
-#define EXTERN_REGEX
-
 #region ** imports
 
 using System;
@@ -8,8 +5,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
 using System.Linq;
-#if EXTERN_REGEX
-#endif
 #endregion
 
 #region ** Expression class & cache
