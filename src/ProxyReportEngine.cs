@@ -94,7 +94,7 @@ namespace UFIDA.BI.ReportBuilder.ProxyReportRuntime
             }
             catch (Exception ex)
             {
-                Trace.WriteLine(string.Format("ProxyReportEngine::Close() Exception:{0}", ex.Message.ToString()));
+                Trace.WriteLine(string.Format("ProxyReportEngine::Close() Exception:{0}", ex.Message));
             }
         }
 
